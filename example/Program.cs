@@ -1,4 +1,4 @@
-// The scene's part: wires GameManager and calls Start; then each argument is a click.
+// Part de la scène : relie GameManager, appelle Start, puis chaque argument est un clic.
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;

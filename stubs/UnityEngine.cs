@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only the members that Pendu calls.
+// Remplaçant du moteur Unity : seuls les membres que Pendu appelle.
 using System;
 
 namespace UnityEngine
